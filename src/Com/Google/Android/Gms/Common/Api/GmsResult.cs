@@ -1,0 +1,19 @@
+using System.Runtime;
+
+namespace Com.Google.Android.Gms.Common.Api
+{
+	/// <summary>
+	/// Every result carries a Status.
+	/// </summary>
+	public interface Result
+	{
+		Status getStatus ();
+	}
+	/// <summary>
+	/// Receives one result, whose type must implement Result.
+	/// </summary>
+	public interface ResultCallback<R> where R : Result
+	{
+		void onResult (R arg_Result_1);
+	}
+}

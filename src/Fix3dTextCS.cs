@@ -1,0 +1,21 @@
+using UnityEngine;
+using ArabicSupport;
+
+public class Fix3dTextCS : MonoBehaviour
+{
+	public string text;
+	public bool tashkeel = true;
+	public bool hinduNumbers = true;
+    // Use this for initialization
+	void Start ()
+	{
+		// Converted once in Start, so later edits to text are not re-applied.
+		this.gameObject.GetComponent<TextMesh>().text = ArabicFixer.Fix (text, tashkeel, hinduNumbers);
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+}
