@@ -33,7 +33,7 @@ public class DatosPartidosScript : ScriptableObject {
 	}
 
 	/// <summary>
-	/// Builds the scoreboard line "Player N - M Rival", with names picked by language code 12 or 13
+	/// Builds the scoreboard line "Player N - M Rival", with names picked by language code 12 or 16
 	/// and the default name otherwise.
 	/// </summary>
 	public string textoFrase2 () {
@@ -62,7 +62,7 @@ public class DatosPartidosScript : ScriptableObject {
 		nomPaisRivalPor = paisRival.nombrePor;
 		
 		string textoPais = string.Empty;
-		// Language 13 takes this branch first and is then overwritten by the Portuguese branch
+		// Language 16 takes this branch first and is then overwritten by the Portuguese branch
 		// below, so the check order matters.
 		if (VariablesGlobalesScript.idioma != 12)
 			textoPais = VariablesGlobalesScript.paisElegido.nombre + " " + VariablesGlobalesScript.numGolesPaisDelJugadorEnPartido + 
@@ -72,7 +72,7 @@ public class DatosPartidosScript : ScriptableObject {
 			textoPais = VariablesGlobalesScript.paisElegido.nombreEsp + " " + VariablesGlobalesScript.numGolesPaisDelJugadorEnPartido + 
 			" - " + VariablesGlobalesScript.numGolesPaisRivalDelJugador + " " + nomPaisRivalEsp;
 
-		if (VariablesGlobalesScript.idioma == 13)
+		if (VariablesGlobalesScript.idioma == 16)
 			textoPais = VariablesGlobalesScript.paisElegido.nombrePor + " " + VariablesGlobalesScript.numGolesPaisDelJugadorEnPartido + 
 			" - " + VariablesGlobalesScript.numGolesPaisRivalDelJugador + " " + nomPaisRivalPor;
 

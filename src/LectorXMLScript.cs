@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Mono.Xml;
 using ArabicSupport;
@@ -142,6 +143,11 @@ public class LectorXMLScript : MonoBehaviour
 		else
 		{
 			lector = this;
+			listaTextoBotonesArabe = new List<string>();
+			listaTextoAyudaArabe = new List<string>();
+			listaTextoCalificarArabe = new List<string>();
+			listaTextoTablaArabe = new List<string>();
+			new SmallXmlParser().Parse(new StreamReader(Application.dataPath + "/test.xml"), new Handler());
 		}
 	}
 
