@@ -15,7 +15,17 @@ public abstract class Escena
 	{
 		Motor.Reiniciar ();
 		PlayerPrefs.DeleteAll ();
-		typeof (VariablesGlobalesScript).TypeInitializer.Invoke (null, null);
+		// The game's shared state as a fresh start leaves it.
+		VariablesGlobalesScript.Reiniciar ();
+		VariablesGlobalesScript.datosJugador = null;
+		VariablesGlobalesScript.textoElegido = new int[] { -1, -1, -1, -1, -1, -1, -1, -1 };
+		VariablesGlobalesScript.numDeEnemigosDribleadosTotal = VariablesGlobalesScript.monedas = VariablesGlobalesScript.adAlInicio = VariablesGlobalesScript.numVecesIntentadaSinFin = 0;
+		VariablesGlobalesScript.mostrarPantallaCalificar = 1;
+		VariablesGlobalesScript.juegoTactil = VariablesGlobalesScript.logueado = false;
+		VariablesGlobalesScript.mostrarTutorial = VariablesGlobalesScript.loguear = VariablesGlobalesScript.loguearSinFin = VariablesGlobalesScript.usarServicioJuegos = true;
+		VariablesGlobalesScript.cancion1Play = VariablesGlobalesScript.cancion2Play = true;
+		VariablesGlobalesScript.cancion3Play = VariablesGlobalesScript.cancion4Play = false;
+		VariablesGlobalesScript.encendioBannersAdmob = VariablesGlobalesScript.noEncendioBannersAdmob = VariablesGlobalesScript.encendioInterstitialsAdmob = VariablesGlobalesScript.cerrarPantallaSinFin = false;
 		VariablesGlobalesScript.IdiomaJuego (11);
 		GooglePlayGames.PlayGamesPlatform.Instance = new GooglePlayGames.PlayGamesPlatform ();
 		GooglePlayGames.PlayGamesPlatform.fallarIngreso = false;
@@ -28,6 +38,7 @@ public abstract class Escena
 		UnityEngine.Random.InitState (7);
 		Camara = Crear<Camera> ("Main Camera");
 		Camara.transform.position = new Vector3 (0, 0, -10);
+		UnityEngine.Object.DontDestroyOnLoad (Camara);
 	}
 
 	protected Camera Camara;
@@ -54,6 +65,15 @@ public abstract class Escena
 	protected static T Agregar<T> (GameObject go) where T : Component, new() { return go.AddComponent<T> (); }
 
 	protected static GUIText Texto (string nombre = "Texto", Transform padre = null) { return Agregar<GUIText> (Objeto (nombre, padre)); }
+
+	// The ad and game services that live across scenes; their Start activates the sign-in platform.
+	protected static ServiciosScript Servicios (bool pruebaDeAnuncios = false)
+	{
+		Crear<AdmobScript> ("Admob", a => a.testing = pruebaDeAnuncios);
+		ServiciosScript servicios = Crear<ServiciosScript> ("Servicios");
+		Motor.Cuadro ();
+		return servicios;
+	}
 
 	protected static Vector2 Pantalla (Vector3 mundo)
 	{
@@ -88,5 +108,82 @@ public abstract class Escena
 			Console.SetOut (antes);
 		}
 		return salida.ToString ();
+	}
+}
+
+/// <summary>
+/// The main menu as its scene holds it: MenuBotonesScript on the root, the four buttons two levels
+/// below it, the country balls, the arrows and the player panel.
+/// </summary>
+public class Menu
+{
+	public MenuBotonesScript menu;
+	public Boton1Script boton1;
+	public Boton2Script boton2;
+	public Boton3Script boton3;
+	public Boton4Script boton4;
+	public FlechaRegresoScript flechaRegreso;
+	public FlechaMasScript flechaMas;
+	public BalonPaisScript[] balones = new BalonPaisScript[15];
+
+	public Menu ()
+	{
+		GameObject raiz = new GameObject ("Menu");
+		raiz.SetActive (false);
+		menu = raiz.AddComponent<MenuBotonesScript> ();
+		Transform Hijo (string nombre, bool activo = true)
+		{
+			GameObject go = new GameObject (nombre);
+			go.transform.parent = raiz.transform;
+			go.SetActive (activo);
+			return go.transform;
+		}
+		GUIText Texto (string nombre) { return Hijo (nombre).gameObject.AddComponent<GUIText> (); }
+		T Boton<T> (string nombre, Transform padre, float x, float y) where T : Component, new()
+		{
+			GameObject go = new GameObject (nombre);
+			go.transform.parent = padre;
+			go.transform.position = new Vector3 (x, y, 0);
+			go.AddComponent<BoxCollider2D> ();
+			go.AddComponent<CircleCollider2D> ();
+			return go.AddComponent<T> ();
+		}
+		menu.menuBotones = Hijo ("MenuBotones");
+		Transform fila = menu.menuBotones;
+		boton1 = Boton<Boton1Script> ("Boton1", fila, -6, 3);
+		boton2 = Boton<Boton2Script> ("Boton2", fila, -6, 1.5f);
+		boton3 = Boton<Boton3Script> ("Boton3", fila, -6, 0);
+		boton4 = Boton<Boton4Script> ("Boton4", fila, -6, -1.5f);
+		menu.botones = new GUIText[] { Texto ("T1"), Texto ("T2"), Texto ("T3"), Texto ("T4") };
+		menu.paises = new Transform[7];
+		for (int i = 0; i < 7; i++) {
+			menu.paises [i] = Hijo ("Paises" + i, false);
+		}
+		for (int i = 0; i < 15; i++) {
+			balones [i] = Boton<BalonPaisScript> ("BalonPais" + (i + 1), raiz.transform, -7 + i, -3);
+			balones [i].menuBotonesScript = menu;
+			balones [i].gameObject.SetActive (false);
+		}
+		menu.balones = System.Array.ConvertAll (balones, b => b.transform);
+		menu.nombreEuropa = Hijo ("Europa", false);
+		menu.flechaPaises = new Transform[] { Hijo ("FlechaAtras", false), Hijo ("FlechaPaginas", false) };
+		flechaRegreso = Boton<FlechaRegresoScript> ("FlechaRegreso", menu.flechaPaises [0], 6, 3);
+		flechaRegreso.menuBotonesScript = menu;
+		flechaMas = Boton<FlechaMasScript> ("FlechaMas", menu.flechaPaises [1], 6, 1);
+		flechaMas.menuBotonesScript = menu;
+		menu.flechas = Hijo ("Flechas");
+		menu.textoFlechaRegreso = Texto ("TextoFlechaRegreso");
+		menu.textoFlecha = Texto ("TextoFlecha");
+		menu.logrosyPuntajes = Hijo ("LogrosyPuntajes", false);
+		menu.textoLogros = Texto ("TextoLogros");
+		menu.textoPuntajes = Texto ("TextoPuntajes");
+		menu.sonido = Hijo ("Sonido", false);
+		menu.idiomas = Hijo ("Idiomas", false);
+		menu.datos = Hijo ("Datos", false);
+		menu.nombre = Texto ("Nombre");
+		menu.sobreNombre = Texto ("SobreNombre");
+		menu.piel = Texto ("Piel");
+		raiz.SetActive (true);
+		Motor.Cuadro ();
 	}
 }
