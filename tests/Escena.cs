@@ -75,6 +75,19 @@ public abstract class Escena
 		return servicios;
 	}
 
+	// A tournament for this country, as BotonPlayScript starts it.
+	protected static JugadorScript Torneo (string codigo)
+	{
+		JugadorScript jugador = Crear<JugadorScript> ("Jugador", j => {
+			j.codigoPais = codigo;
+			j.sobreNombre = "Pibe";
+			j.colorTez = "normal";
+		});
+		VariablesGlobalesScript.datosJugador = jugador;
+		VariablesGlobalesScript.cargarGrupo ();
+		return jugador;
+	}
+
 	protected static Vector2 Pantalla (Vector3 mundo)
 	{
 		Camera c = Camera.main;

@@ -188,28 +188,23 @@ public class MenuTests : Escena
 		Crear<JugadorScript> ("Jugador");
 		Menu m = new Menu ();
 		m.menu.codPais = "ALB";
-		NombresScript nombres = Crear<NombresScript> ("Nombres");
-		BotonPlayScript jugar = Crear<BotonPlayScript> ("Jugar", b => {
-			Agregar<CircleCollider2D> (b.gameObject);
-			b.nombresScript = nombres;
-			b.menuBotonesScript = m.menu;
-		}, null, 5, 3);
-		Motor.Cuadro ();
-		Clic (jugar);
+		void Jugar ()
+		{
+			NombresScript nombres = Crear<NombresScript> ("Nombres");
+			BotonPlayScript jugar = Crear<BotonPlayScript> ("Jugar", b => {
+				Agregar<CircleCollider2D> (b.gameObject);
+				b.nombresScript = nombres;
+				b.menuBotonesScript = m.menu;
+			}, null, 5, 3);
+			Motor.Cuadro ();
+			Clic (jugar);
+		}
+		Jugar ();
 		Assert.Equal ("Player", VariablesGlobalesScript.datosJugador.nombre);
 		Assert.Equal ("Player", VariablesGlobalesScript.datosJugador.sobreNombre);
 		Assert.Equal ("normal", VariablesGlobalesScript.datosJugador.colorTez);
-
 		PlayerPrefs.SetString ("Sobrenombre", "ElPibeDeOro10");
-		Motor.Cuadro ();
-		nombres = Crear<NombresScript> ("Nombres");
-		jugar = Crear<BotonPlayScript> ("Jugar", b => {
-			Agregar<CircleCollider2D> (b.gameObject);
-			b.nombresScript = nombres;
-			b.menuBotonesScript = m.menu;
-		}, null, 5, 3);
-		Motor.Cuadro ();
-		Clic (jugar);
+		Jugar ();
 		Assert.Equal ("ElPibeDeOr", VariablesGlobalesScript.datosJugador.sobreNombre);
 	}
 

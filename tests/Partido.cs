@@ -1,0 +1,281 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The table scene as it is saved: the four rows with their named texts and flags, the column
+/// titles, the bracket's two lines of flags, and the end panels.
+/// </summary>
+public class Tabla
+{
+	public CodigoInicioTablaScript tabla;
+	public RondaScript ronda;
+	public GUIText[][] filas = new GUIText[4][];
+	public SpriteRenderer[] banderas = new SpriteRenderer[4];
+
+	public Tabla ()
+	{
+		GameObject raiz = new GameObject ("Tabla");
+		raiz.SetActive (false);
+		tabla = raiz.AddComponent<CodigoInicioTablaScript> ();
+		GameObject Hijo (string nombre, Transform padre = null, bool activo = true)
+		{
+			GameObject go = new GameObject (nombre);
+			go.transform.parent = padre ?? raiz.transform;
+			go.SetActive (activo);
+			return go;
+		}
+		GUIText Texto (string nombre, Transform padre = null) { return Hijo (nombre, padre).AddComponent<GUIText> (); }
+		tabla.grupos = Hijo ("Grupos").transform;
+		Transform[] equipos = new Transform[4];
+		for (int i = 0; i < 4; i++) {
+			equipos [i] = Hijo ("Equipo" + (i + 1), tabla.grupos).transform;
+			filas [i] = Array.ConvertAll (new[] { "PGano", "PEmpato", "PPerdio", "GolesAFavor", "GolesEnContra", "Pts" }, n => Texto (n, equipos [i]));
+			banderas [i] = Hijo ("Bandera", equipos [i]).AddComponent<SpriteRenderer> ();
+		}
+		tabla.equipo1 = equipos [0];
+		tabla.equipo2 = equipos [1];
+		tabla.equipo3 = equipos [2];
+		tabla.equipo4 = equipos [3];
+		tabla.renderizadorEquipo1 = banderas [0];
+		tabla.renderizadorEquipo2 = banderas [1];
+		tabla.renderizadorEquipo3 = banderas [2];
+		tabla.renderizadorEquipo4 = banderas [3];
+		tabla.paisesSprites = Array.ConvertAll (VariablesGlobalesScript.gruposMundial, c => new Sprite { name = "Flag" + c });
+		tabla.textoEnTablas = Array.ConvertAll (new int[5], n => Texto ("Titulo"));
+		tabla.nombreGrupo = Texto ("NombreGrupo");
+		tabla.gameOver = Hijo ("GameOver", null, false).transform;
+		tabla.campeon = Hijo ("Campeon", null, false).transform;
+		GameObject llave = Hijo ("Ronda", null, false);
+		ronda = llave.AddComponent<RondaScript> ();
+		ronda.tabla = tabla;
+		ronda.lineaA1B2C1D2E1F2G1H2 = Array.ConvertAll (new int[15], n => Hijo ("A", llave.transform).AddComponent<SpriteRenderer> ());
+		ronda.lineaA2B1C2D1E2F1G2H1 = Array.ConvertAll (new int[15], n => Hijo ("B", llave.transform).AddComponent<SpriteRenderer> ());
+		tabla.ronda = ronda;
+		raiz.SetActive (true);
+		Motor.Cuadro ();
+	}
+}
+
+/// <summary>
+/// The match scene as it is saved: the running level with its scrolling layers, rivals, goal,
+/// keeper and net, the player with the ball, the power screen, the minute screen, the small field,
+/// the pause button and the sounds.
+/// </summary>
+public class Partido
+{
+	public GameObject raiz;
+	public NivelScript nivel;
+	public Nivel3Script nivel3;
+	public Nivel4Script nivel4;
+	public Nivel5Script nivel5;
+	public PantallaNegraScript pantallaNegra;
+	public PoderBalonScript[] poderes = new PoderBalonScript[3];
+	public JugadorCorriendoScript jugador;
+	public PowerScript poder;
+	public BotonDribblingScript dribbling;
+	public CodigoInicioScript codigo;
+	public EnemigoScript[] enemigos = new EnemigoScript[4];
+	public ArqueroScript arquero;
+	public RedGolScript red;
+	public GameObject arco;
+	public DisparoScript balon;
+	public ObjetosScript energias, estrellas;
+	public PausaScript pausa;
+	public BotonVolverScript volver;
+	public CircleCollider2D botonMinuto;
+
+	public Partido (bool tutorial = false)
+	{
+		raiz = new GameObject ("Escena");
+		raiz.SetActive (false);
+		GameObject Hijo (string nombre, Transform padre = null, float x = 0, float y = 0, bool activo = true)
+		{
+			GameObject go = new GameObject (nombre);
+			go.transform.parent = padre ?? raiz.transform;
+			go.transform.position = new Vector3 (x, y, 0);
+			go.SetActive (activo);
+			return go;
+		}
+		Animator Animado (string nombre, Transform padre = null) { return Hijo (nombre, padre).AddComponent<Animator> (); }
+		GUIText Texto (string nombre, Transform padre = null) { return Hijo (nombre, padre).AddComponent<GUIText> (); }
+		ObjetosScript Objetos (string nombre)
+		{
+			ObjetosScript o = Hijo (nombre).AddComponent<ObjetosScript> ();
+			o.objetos = Array.ConvertAll (new int[4], n => Animado (nombre + "Icono", o.transform).transform);
+			return o;
+		}
+		JugadorRopaScript Ropa (GameObject go)
+		{
+			JugadorRopaScript r = go.AddComponent<JugadorRopaScript> ();
+			r.Hijos = new Transform[] { Animado ("Cuerpo", go.transform).transform, Animado ("Pelo", go.transform).transform, Animado ("Camiseta", go.transform).transform };
+			r.cuerpoRenderizado = go.AddComponent<Renderer> ();
+			return r;
+		}
+		T Movil<T> (string nombre, Transform padre, float x, float y, float velocidad, float ancho, float alto) where T : Component, new()
+		{
+			GameObject go = Hijo (nombre, padre, x, y, false);
+			MovimientoScript m = go.AddComponent<MovimientoScript> ();
+			m.speed = new Vector2 (velocidad, 0);
+			m.direction = new Vector2 (-1, 0);
+			go.AddComponent<Rigidbody2D> ().gravityScale = 0;
+			BoxCollider2D caja = go.AddComponent<BoxCollider2D> ();
+			caja.size = new Vector2 (ancho, alto);
+			caja.isTrigger = true;
+			return go.AddComponent<T> ();
+		}
+		EfectosDeSonidoScript sonidos = Hijo ("Sonidos").AddComponent<EfectosDeSonidoScript> ();
+		sonidos.sonidoSalto = new AudioClip { name = "salto" };
+		sonidos.sonidoPoderBalon = new AudioClip { name = "poder" };
+		sonidos.sonidoDisparo = new AudioClip { name = "disparo" };
+		sonidos.sonidoArquero = new AudioClip { name = "arquero" };
+		sonidos.sonidoRedGol = new AudioClip { name = "red" };
+		sonidos.sonidoSilbato = new AudioClip { name = "silbato" };
+
+		nivel = Hijo ("Nivel").AddComponent<NivelScript> ();
+		nivel.nivel1 = Hijo ("Fondo1", nivel.transform).AddComponent<ScrollingScript> ();
+		nivel.nivel2 = Hijo ("Fondo2", nivel.transform).AddComponent<ScrollingScript> ();
+		nivel.nivel1.speed = new Vector2 (2, 0);
+		nivel.nivel2.speed = new Vector2 (12, 0);
+		GameObject suelo = Hijo ("Suelo", nivel.transform, 0, -3.5f);
+		suelo.layer = LayerMask.NameToLayer ("Suelo");
+		suelo.AddComponent<BoxCollider2D> ().size = new Vector2 (40, 1);
+		nivel3 = Hijo ("Nivel3", nivel.transform).AddComponent<Nivel3Script> ();
+		nivel3.nivelScript = nivel;
+		nivel.nivel3 = nivel3;
+		for (int i = 0; i < 4; i++) {
+			enemigos [i] = Movil<EnemigoScript> (i == 0 ? "Enemigo" : "Enemigo" + (i + 1), nivel3.transform, 12, 2, 6, 1, 2);
+			enemigos [i].enemigoRopaScript = Ropa (enemigos [i].gameObject);
+		}
+		arco = Movil<Transform> ("Arco", nivel3.transform, 13, -3, 3, 1, 0.6f).gameObject;
+		red = Movil<RedGolScript> ("Red", nivel3.transform, 13, -2, 3, 0.4f, 1.5f);
+		red.gameObject.AddComponent<Animator> ();
+		arquero = Movil<ArqueroScript> ("Arquero", nivel3.transform, 12, -2, 3, 0.6f, 2);
+		arquero.texto = Texto ("PuntosArquero");
+		arquero.inicioVista = Hijo ("InicioVista", arquero.transform, 11.5f, -1).transform;
+		arquero.finVista = Hijo ("FinVista", arquero.transform, 11.5f, -3).transform;
+		arquero.arqueroRopa = Ropa (arquero.gameObject);
+		nivel3.arco = arco;
+		nivel3.arquero = arquero.gameObject;
+		nivel3.redGol = red.gameObject;
+		nivel3.nube = Hijo ("Nube", null, 0, 3).AddComponent<NubeScript> ();
+		nivel3.nube.gameObject.AddComponent<Renderer> ();
+
+		GameObject j = Hijo ("Jugador", Hijo ("Jugadores", nivel3.transform).transform, -4, -2);
+		j.AddComponent<BoxCollider2D> ().size = new Vector2 (1, 2);
+		j.AddComponent<Rigidbody2D> ().gravityScale = 3;
+		balon = Movil<DisparoScript> ("Balon", nivel.transform, -3.2f, -2, 0, 0.4f, 0.4f);
+		balon.GetComponent<MovimientoScript> ().direction = new Vector2 (1, 0);
+		balon.gameObject.layer = LayerMask.NameToLayer ("Disparo");
+		balon.gameObject.AddComponent<Animator> ();
+		balon.gameObject.AddComponent<Renderer> ();
+		balon.nivel = nivel;
+		balon.rayo = Hijo ("Rayo", null, 0, 0, false).transform;
+		j.AddComponent<TirandoScript> ().disparo = balon.transform;
+		estrellas = Objetos ("Estrellas");
+		energias = Objetos ("Energias");
+		poder = j.AddComponent<PowerScript> ();
+		poder.estrellasScript = estrellas;
+		poder.estrellasAzulesScript = Objetos ("EstrellasAzules");
+		poder.estrellita = Hijo ("Estrellita", null, 0, 0, false).AddComponent<AnimacionUnicaScript> ();
+		poder.estrellita.gameObject.AddComponent<Animator> ();
+		jugador = j.AddComponent<JugadorCorriendoScript> ();
+		jugador.jugadorRopaScript = Ropa (j);
+		jugador.ave = Hijo ("Ave", null, 0, 0, false).transform;
+		jugador.ala = Hijo ("Ala", null, 0, 0, false).transform;
+		jugador.groundedEnd = Hijo ("Pies", j.transform, -4, -3.2f).transform;
+		jugador.nivelScript = nivel;
+		jugador.estrellasScript = estrellas;
+		jugador.energiasScript = energias;
+		dribbling = Hijo ("Dribbling").AddComponent<BotonDribblingScript> ();
+		dribbling.jugadorCorriendoScript = jugador;
+		dribbling.habilitar = true;
+		jugador.botonDribblingScript = dribbling;
+		nivel.jugadorCorriendoScript = jugador;
+		nivel.botonDribblingScript = dribbling;
+
+		nivel4 = Hijo ("Nivel4", nivel.transform, 0, 0, false).AddComponent<Nivel4Script> ();
+		nivel.nivel4 = nivel4;
+		pantallaNegra = Hijo ("PantallaNegra", nivel4.transform, 0, 0, false).AddComponent<PantallaNegraScript> ();
+		nivel4.pantallaNegra = pantallaNegra;
+		Transform[] pelotas = Array.ConvertAll (new int[3], n => Hijo ("Pelota", pantallaNegra.transform, 0, 0, false).transform);
+		for (int i = 0; i < 3; i++) {
+			GameObject pb = Hijo ("PoderBalon" + (i + 1), pantallaNegra.transform, 0, 0, false);
+			pb.AddComponent<CircleCollider2D> ();
+			pb.AddComponent<Animator> ();
+			poderes [i] = pb.AddComponent<PoderBalonScript> ();
+			poderes [i].pantallaNegra = pantallaNegra;
+		}
+		pantallaNegra.pelotaFutbol1 = pelotas [0];
+		pantallaNegra.pelotaFutbol2 = pelotas [1];
+		pantallaNegra.pelotaFutbol3 = pelotas [2];
+		pantallaNegra.poderBalon1 = poderes [0].transform;
+		pantallaNegra.poderBalon2 = poderes [1].transform;
+		pantallaNegra.poderBalon3 = poderes [2].transform;
+		pantallaNegra.dedo = Hijo ("Dedo", pantallaNegra.transform, 0, 0, false).transform;
+		pantallaNegra.dedo.gameObject.AddComponent<Renderer> ();
+		pantallaNegra.ayudaDedo1 = Texto ("AyudaDedo1", pantallaNegra.transform);
+		pantallaNegra.ayudaDedo2 = Texto ("AyudaDedo2", pantallaNegra.transform);
+		pantallaNegra.textoPB = Texto ("PuntosPoder");
+		pantallaNegra.poderEstrellas = poder;
+
+		GameObject botonPausa = Hijo ("Pausa", null, 7, 4);
+		botonPausa.AddComponent<BoxCollider2D> ();
+		pausa = botonPausa.AddComponent<PausaScript> ();
+		pausa.pantalla = Hijo ("PantallaPausa", null, 0, 0, false).AddComponent<PantallaNegraScript> ();
+		pausa.pantalla.textoPB = Texto ("TextoPausa");
+		pausa.pantalla.botonPausa = pausa.transform;
+		pausa.pantalla.poderEstrellas = poder;
+		pausa.dribblie = dribbling;
+		pausa.opcionesPausa = Hijo ("OpcionesPausa", null, 0, 0, false).transform;
+		GameObject botonVolver = Hijo ("Volver", pausa.opcionesPausa, 0, 2);
+		botonVolver.AddComponent<BoxCollider2D> ();
+		volver = botonVolver.AddComponent<BotonVolverScript> ();
+		volver.pantalla = pausa.pantalla;
+		volver.pausa = pausa.transform;
+		volver.dribblie = dribbling;
+		volver.texto = Texto ("TextoVolver");
+		pantallaNegra.botonPausa = pausa.transform;
+
+		nivel5 = Hijo ("Nivel5", nivel.transform).AddComponent<Nivel5Script> ();
+		nivel.nivel5 = nivel5;
+		nivel5.textos = Hijo ("Textos", nivel5.transform).transform;
+		nivel5.textoFrase1 = Texto ("Frase1", nivel5.textos);
+		nivel5.textoFrase2 = Texto ("Frase2", nivel5.textos);
+		nivel5.textoFrase3 = Texto ("Frase3", nivel5.textos);
+		nivel5.textoFrase4 = Texto ("Frase4", nivel5.textos);
+		botonMinuto = Hijo ("PantallaMinuto", nivel5.transform).AddComponent<CircleCollider2D> ();
+		botonMinuto.radius = 1;
+		nivel5.pantallaMinuto = botonMinuto.transform;
+		nivel5.pantallaGol = Hijo ("PantallaGol", nivel5.transform, 0, 0, false).transform;
+		nivel5.golRival = Hijo ("GolRival", nivel5.transform, 0, 0, false).transform;
+		nivel5.dribblie = dribbling;
+
+		CanchitaScript canchita = Hijo ("Canchita", null, -6, 4).AddComponent<CanchitaScript> ();
+		canchita.nivel = nivel;
+		canchita.pelotaEnCancha = Hijo ("PelotaCancha", canchita.transform).transform;
+		canchita.jugadorEnCanchaScript = Hijo ("JugadorCancha", canchita.transform).AddComponent<JugadorEnCanchaScript> ();
+		canchita.jugadorEnCanchaScript.canchita = canchita;
+
+		codigo = Hijo ("Codigo").AddComponent<CodigoInicioScript> ();
+		codigo.tutorial = tutorial;
+		codigo.energiaScript = energias;
+		codigo.camiseta = Animado ("Camiseta");
+		codigo.cuerpo = Animado ("Cuerpo");
+		codigo.medias = Animado ("Medias");
+		codigo.shorts = Animado ("Shorts");
+		codigo.enemigos = enemigos;
+		codigo.canchita = canchita;
+		codigo.nivel5 = nivel5;
+		nivel5.codigoInicio = codigo;
+		raiz.SetActive (true);
+	}
+
+	// Plays frames of a twentieth of a second until the condition holds, a minute at the most.
+	public static bool Jugar (Func<bool> hasta)
+	{
+		for (int i = 0; i < 1200 && !hasta (); i++) {
+			Motor.Cuadro (0.05f);
+		}
+		return hasta ();
+	}
+}
