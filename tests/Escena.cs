@@ -88,6 +88,15 @@ public abstract class Escena
 		return jugador;
 	}
 
+	// The scores the sign-in service keeps for a leaderboard.
+	protected static string[] Puntajes (string tabla)
+	{
+		UnityEngine.SocialPlatforms.ILeaderboard lista = GooglePlayGames.PlayGamesPlatform.Instance.CreateLeaderboard ();
+		lista.id = tabla;
+		lista.LoadScores (ok => { });
+		return Array.ConvertAll (lista.scores, s => s.formattedValue);
+	}
+
 	protected static Vector2 Pantalla (Vector3 mundo)
 	{
 		Camera c = Camera.main;

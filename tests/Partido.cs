@@ -17,20 +17,14 @@ public class Tabla
 		GameObject raiz = new GameObject ("Tabla");
 		raiz.SetActive (false);
 		tabla = raiz.AddComponent<CodigoInicioTablaScript> ();
-		GameObject Hijo (string nombre, Transform padre = null, bool activo = true)
-		{
-			GameObject go = new GameObject (nombre);
-			go.transform.parent = padre ?? raiz.transform;
-			go.SetActive (activo);
-			return go;
-		}
-		GUIText Texto (string nombre, Transform padre = null) { return Hijo (nombre, padre).AddComponent<GUIText> (); }
-		tabla.grupos = Hijo ("Grupos").transform;
+		Transform r = raiz.transform;
+		GUIText Texto (string nombre, Transform padre = null) { return Partido.Hijo (nombre, padre ?? r).AddComponent<GUIText> (); }
+		tabla.grupos = Partido.Hijo ("Grupos", r).transform;
 		Transform[] equipos = new Transform[4];
 		for (int i = 0; i < 4; i++) {
-			equipos [i] = Hijo ("Equipo" + (i + 1), tabla.grupos).transform;
+			equipos [i] = Partido.Hijo ("Equipo" + (i + 1), tabla.grupos).transform;
 			filas [i] = Array.ConvertAll (new[] { "PGano", "PEmpato", "PPerdio", "GolesAFavor", "GolesEnContra", "Pts" }, n => Texto (n, equipos [i]));
-			banderas [i] = Hijo ("Bandera", equipos [i]).AddComponent<SpriteRenderer> ();
+			banderas [i] = Partido.Hijo ("Bandera", equipos [i]).AddComponent<SpriteRenderer> ();
 		}
 		tabla.equipo1 = equipos [0];
 		tabla.equipo2 = equipos [1];
@@ -43,13 +37,13 @@ public class Tabla
 		tabla.paisesSprites = Array.ConvertAll (VariablesGlobalesScript.gruposMundial, c => new Sprite { name = "Flag" + c });
 		tabla.textoEnTablas = Array.ConvertAll (new int[5], n => Texto ("Titulo"));
 		tabla.nombreGrupo = Texto ("NombreGrupo");
-		tabla.gameOver = Hijo ("GameOver", null, false).transform;
-		tabla.campeon = Hijo ("Campeon", null, false).transform;
-		GameObject llave = Hijo ("Ronda", null, false);
+		tabla.gameOver = Partido.Hijo ("GameOver", r, 0, 0, false).transform;
+		tabla.campeon = Partido.Hijo ("Campeon", r, 0, 0, false).transform;
+		GameObject llave = Partido.Hijo ("Ronda", r, 0, 0, false);
 		ronda = llave.AddComponent<RondaScript> ();
 		ronda.tabla = tabla;
-		ronda.lineaA1B2C1D2E1F2G1H2 = Array.ConvertAll (new int[15], n => Hijo ("A", llave.transform).AddComponent<SpriteRenderer> ());
-		ronda.lineaA2B1C2D1E2F1G2H1 = Array.ConvertAll (new int[15], n => Hijo ("B", llave.transform).AddComponent<SpriteRenderer> ());
+		ronda.lineaA1B2C1D2E1F2G1H2 = Array.ConvertAll (new int[15], n => Partido.Hijo ("A", llave.transform).AddComponent<SpriteRenderer> ());
+		ronda.lineaA2B1C2D1E2F1G2H1 = Array.ConvertAll (new int[15], n => Partido.Hijo ("B", llave.transform).AddComponent<SpriteRenderer> ());
 		tabla.ronda = ronda;
 		raiz.SetActive (true);
 		Motor.Cuadro ();
@@ -88,50 +82,16 @@ public class Partido
 	{
 		raiz = new GameObject ("Escena");
 		raiz.SetActive (false);
-		GameObject Hijo (string nombre, Transform padre = null, float x = 0, float y = 0, bool activo = true)
-		{
-			GameObject go = new GameObject (nombre);
-			go.transform.parent = padre ?? raiz.transform;
-			go.transform.position = new Vector3 (x, y, 0);
-			go.SetActive (activo);
-			return go;
-		}
-		Animator Animado (string nombre, Transform padre = null) { return Hijo (nombre, padre).AddComponent<Animator> (); }
-		GUIText Texto (string nombre, Transform padre = null) { return Hijo (nombre, padre).AddComponent<GUIText> (); }
+		Transform r = raiz.transform;
 		ObjetosScript Objetos (string nombre)
 		{
-			ObjetosScript o = Hijo (nombre).AddComponent<ObjetosScript> ();
+			ObjetosScript o = Hijo (nombre, r).AddComponent<ObjetosScript> ();
 			o.objetos = Array.ConvertAll (new int[4], n => Animado (nombre + "Icono", o.transform).transform);
 			return o;
 		}
-		JugadorRopaScript Ropa (GameObject go)
-		{
-			JugadorRopaScript r = go.AddComponent<JugadorRopaScript> ();
-			r.Hijos = new Transform[] { Animado ("Cuerpo", go.transform).transform, Animado ("Pelo", go.transform).transform, Animado ("Camiseta", go.transform).transform };
-			r.cuerpoRenderizado = go.AddComponent<Renderer> ();
-			return r;
-		}
-		T Movil<T> (string nombre, Transform padre, float x, float y, float velocidad, float ancho, float alto) where T : Component, new()
-		{
-			GameObject go = Hijo (nombre, padre, x, y, false);
-			MovimientoScript m = go.AddComponent<MovimientoScript> ();
-			m.speed = new Vector2 (velocidad, 0);
-			m.direction = new Vector2 (-1, 0);
-			go.AddComponent<Rigidbody2D> ().gravityScale = 0;
-			BoxCollider2D caja = go.AddComponent<BoxCollider2D> ();
-			caja.size = new Vector2 (ancho, alto);
-			caja.isTrigger = true;
-			return go.AddComponent<T> ();
-		}
-		EfectosDeSonidoScript sonidos = Hijo ("Sonidos").AddComponent<EfectosDeSonidoScript> ();
-		sonidos.sonidoSalto = new AudioClip { name = "salto" };
-		sonidos.sonidoPoderBalon = new AudioClip { name = "poder" };
-		sonidos.sonidoDisparo = new AudioClip { name = "disparo" };
-		sonidos.sonidoArquero = new AudioClip { name = "arquero" };
-		sonidos.sonidoRedGol = new AudioClip { name = "red" };
-		sonidos.sonidoSilbato = new AudioClip { name = "silbato" };
+		Sonidos (Hijo ("Sonidos", r).AddComponent<EfectosDeSonidoScript> ());
 
-		nivel = Hijo ("Nivel").AddComponent<NivelScript> ();
+		nivel = Hijo ("Nivel", r).AddComponent<NivelScript> ();
 		nivel.nivel1 = Hijo ("Fondo1", nivel.transform).AddComponent<ScrollingScript> ();
 		nivel.nivel2 = Hijo ("Fondo2", nivel.transform).AddComponent<ScrollingScript> ();
 		nivel.nivel1.speed = new Vector2 (2, 0);
@@ -150,14 +110,14 @@ public class Partido
 		red = Movil<RedGolScript> ("Red", nivel3.transform, 13, -2, 3, 0.4f, 1.5f);
 		red.gameObject.AddComponent<Animator> ();
 		arquero = Movil<ArqueroScript> ("Arquero", nivel3.transform, 12, -2, 3, 0.6f, 2);
-		arquero.texto = Texto ("PuntosArquero");
+		arquero.texto = Texto ("PuntosArquero", r);
 		arquero.inicioVista = Hijo ("InicioVista", arquero.transform, 11.5f, -1).transform;
 		arquero.finVista = Hijo ("FinVista", arquero.transform, 11.5f, -3).transform;
 		arquero.arqueroRopa = Ropa (arquero.gameObject);
 		nivel3.arco = arco;
 		nivel3.arquero = arquero.gameObject;
 		nivel3.redGol = red.gameObject;
-		nivel3.nube = Hijo ("Nube", null, 0, 3).AddComponent<NubeScript> ();
+		nivel3.nube = Hijo ("Nube", r, 0, 3).AddComponent<NubeScript> ();
 		nivel3.nube.gameObject.AddComponent<Renderer> ();
 
 		GameObject j = Hijo ("Jugador", Hijo ("Jugadores", nivel3.transform).transform, -4, -2);
@@ -169,24 +129,24 @@ public class Partido
 		balon.gameObject.AddComponent<Animator> ();
 		balon.gameObject.AddComponent<Renderer> ();
 		balon.nivel = nivel;
-		balon.rayo = Hijo ("Rayo", null, 0, 0, false).transform;
+		balon.rayo = Hijo ("Rayo", r, 0, 0, false).transform;
 		j.AddComponent<TirandoScript> ().disparo = balon.transform;
 		estrellas = Objetos ("Estrellas");
 		energias = Objetos ("Energias");
 		poder = j.AddComponent<PowerScript> ();
 		poder.estrellasScript = estrellas;
 		poder.estrellasAzulesScript = Objetos ("EstrellasAzules");
-		poder.estrellita = Hijo ("Estrellita", null, 0, 0, false).AddComponent<AnimacionUnicaScript> ();
+		poder.estrellita = Hijo ("Estrellita", r, 0, 0, false).AddComponent<AnimacionUnicaScript> ();
 		poder.estrellita.gameObject.AddComponent<Animator> ();
 		jugador = j.AddComponent<JugadorCorriendoScript> ();
 		jugador.jugadorRopaScript = Ropa (j);
-		jugador.ave = Hijo ("Ave", null, 0, 0, false).transform;
-		jugador.ala = Hijo ("Ala", null, 0, 0, false).transform;
+		jugador.ave = Hijo ("Ave", r, 0, 0, false).transform;
+		jugador.ala = Hijo ("Ala", r, 0, 0, false).transform;
 		jugador.groundedEnd = Hijo ("Pies", j.transform, -4, -3.2f).transform;
 		jugador.nivelScript = nivel;
 		jugador.estrellasScript = estrellas;
 		jugador.energiasScript = energias;
-		dribbling = Hijo ("Dribbling").AddComponent<BotonDribblingScript> ();
+		dribbling = Hijo ("Dribbling", r).AddComponent<BotonDribblingScript> ();
 		dribbling.jugadorCorriendoScript = jugador;
 		dribbling.habilitar = true;
 		jugador.botonDribblingScript = dribbling;
@@ -215,25 +175,25 @@ public class Partido
 		pantallaNegra.dedo.gameObject.AddComponent<Renderer> ();
 		pantallaNegra.ayudaDedo1 = Texto ("AyudaDedo1", pantallaNegra.transform);
 		pantallaNegra.ayudaDedo2 = Texto ("AyudaDedo2", pantallaNegra.transform);
-		pantallaNegra.textoPB = Texto ("PuntosPoder");
+		pantallaNegra.textoPB = Texto ("PuntosPoder", r);
 		pantallaNegra.poderEstrellas = poder;
 
-		GameObject botonPausa = Hijo ("Pausa", null, 7, 4);
+		GameObject botonPausa = Hijo ("Pausa", r, 7, 4);
 		botonPausa.AddComponent<BoxCollider2D> ();
 		pausa = botonPausa.AddComponent<PausaScript> ();
-		pausa.pantalla = Hijo ("PantallaPausa", null, 0, 0, false).AddComponent<PantallaNegraScript> ();
-		pausa.pantalla.textoPB = Texto ("TextoPausa");
+		pausa.pantalla = Hijo ("PantallaPausa", r, 0, 0, false).AddComponent<PantallaNegraScript> ();
+		pausa.pantalla.textoPB = Texto ("TextoPausa", r);
 		pausa.pantalla.botonPausa = pausa.transform;
 		pausa.pantalla.poderEstrellas = poder;
 		pausa.dribblie = dribbling;
-		pausa.opcionesPausa = Hijo ("OpcionesPausa", null, 0, 0, false).transform;
+		pausa.opcionesPausa = Hijo ("OpcionesPausa", r, 0, 0, false).transform;
 		GameObject botonVolver = Hijo ("Volver", pausa.opcionesPausa, 0, 2);
 		botonVolver.AddComponent<BoxCollider2D> ();
 		volver = botonVolver.AddComponent<BotonVolverScript> ();
 		volver.pantalla = pausa.pantalla;
 		volver.pausa = pausa.transform;
 		volver.dribblie = dribbling;
-		volver.texto = Texto ("TextoVolver");
+		volver.texto = Texto ("TextoVolver", r);
 		pantallaNegra.botonPausa = pausa.transform;
 
 		nivel5 = Hijo ("Nivel5", nivel.transform).AddComponent<Nivel5Script> ();
@@ -250,24 +210,71 @@ public class Partido
 		nivel5.golRival = Hijo ("GolRival", nivel5.transform, 0, 0, false).transform;
 		nivel5.dribblie = dribbling;
 
-		CanchitaScript canchita = Hijo ("Canchita", null, -6, 4).AddComponent<CanchitaScript> ();
+		CanchitaScript canchita = Hijo ("Canchita", r, -6, 4).AddComponent<CanchitaScript> ();
 		canchita.nivel = nivel;
 		canchita.pelotaEnCancha = Hijo ("PelotaCancha", canchita.transform).transform;
 		canchita.jugadorEnCanchaScript = Hijo ("JugadorCancha", canchita.transform).AddComponent<JugadorEnCanchaScript> ();
 		canchita.jugadorEnCanchaScript.canchita = canchita;
 
-		codigo = Hijo ("Codigo").AddComponent<CodigoInicioScript> ();
+		codigo = Hijo ("Codigo", r).AddComponent<CodigoInicioScript> ();
 		codigo.tutorial = tutorial;
 		codigo.energiaScript = energias;
-		codigo.camiseta = Animado ("Camiseta");
-		codigo.cuerpo = Animado ("Cuerpo");
-		codigo.medias = Animado ("Medias");
-		codigo.shorts = Animado ("Shorts");
+		codigo.camiseta = Animado ("Camiseta", r);
+		codigo.cuerpo = Animado ("Cuerpo", r);
+		codigo.medias = Animado ("Medias", r);
+		codigo.shorts = Animado ("Shorts", r);
 		codigo.enemigos = enemigos;
 		codigo.canchita = canchita;
 		codigo.nivel5 = nivel5;
 		nivel5.codigoInicio = codigo;
 		raiz.SetActive (true);
+	}
+
+	public static GameObject Hijo (string nombre, Transform padre, float x = 0, float y = 0, bool activo = true)
+	{
+		GameObject go = new GameObject (nombre);
+		go.transform.parent = padre;
+		go.transform.position = new Vector3 (x, y, 0);
+		go.SetActive (activo);
+		return go;
+	}
+
+	static Animator Animado (string nombre, Transform padre) { return Hijo (nombre, padre).AddComponent<Animator> (); }
+
+	static GUIText Texto (string nombre, Transform padre) { return Hijo (nombre, padre).AddComponent<GUIText> (); }
+
+	// The six sound effects, each clip named after its use.
+	public static void Sonidos (EfectosDeSonidoScript e)
+	{
+		e.sonidoSalto = new AudioClip { name = "salto" };
+		e.sonidoPoderBalon = new AudioClip { name = "poder" };
+		e.sonidoDisparo = new AudioClip { name = "disparo" };
+		e.sonidoArquero = new AudioClip { name = "arquero" };
+		e.sonidoRedGol = new AudioClip { name = "red" };
+		e.sonidoSilbato = new AudioClip { name = "silbato" };
+	}
+
+	// A body whose parts animate together, as players, rivals and the keeper have.
+	public static JugadorRopaScript Ropa (GameObject go)
+	{
+		JugadorRopaScript r = go.AddComponent<JugadorRopaScript> ();
+		r.Hijos = new Transform[] { Animado ("Cuerpo", go.transform).transform, Animado ("Pelo", go.transform).transform, Animado ("Camiseta", go.transform).transform };
+		r.cuerpoRenderizado = go.AddComponent<Renderer> ();
+		return r;
+	}
+
+	// Something that runs left by MovimientoScript, with a trigger box, hidden until the game shows it.
+	public static T Movil<T> (string nombre, Transform padre, float x, float y, float velocidad, float ancho, float alto) where T : Component, new()
+	{
+		GameObject go = Hijo (nombre, padre, x, y, false);
+		MovimientoScript m = go.AddComponent<MovimientoScript> ();
+		m.speed = new Vector2 (velocidad, 0);
+		m.direction = new Vector2 (-1, 0);
+		go.AddComponent<Rigidbody2D> ().gravityScale = 0;
+		BoxCollider2D caja = go.AddComponent<BoxCollider2D> ();
+		caja.size = new Vector2 (ancho, alto);
+		caja.isTrigger = true;
+		return go.AddComponent<T> ();
 	}
 
 	// Plays frames of a twentieth of a second until the condition holds, a minute at the most.

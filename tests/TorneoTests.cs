@@ -8,14 +8,6 @@ using V = VariablesGlobalesScript;
 
 public class TorneoTests : Escena
 {
-	static string[] Puntajes (string tabla)
-	{
-		ILeaderboard lista = PlayGamesPlatform.Instance.CreateLeaderboard ();
-		lista.id = tabla;
-		lista.LoadScores (ok => { });
-		return Array.ConvertAll (lista.scores, s => s.formattedValue);
-	}
-
 	[Fact]
 	public void LaTablaMuestraElGrupoOrdenadoConBanderasTitulosYLogros ()
 	{

@@ -102,7 +102,7 @@ namespace UnityEngine
 			string nombre = escenaPendiente;
 			escenaPendiente = null;
 			foreach (GameObject go in objetos.ToArray ()) {
-				if (go.transform.parent == null && !go.conservado) {
+				if (go.transform.parent is null && !go.conservado) {
 					Destruir (go);
 				}
 			}
@@ -223,12 +223,11 @@ namespace UnityEngine
 			}
 		}
 
+		// Reference checks only here: a destroyed object already compares equal to null.
 		internal static void Destruir (Object o)
 		{
-			GameObject go = o as GameObject;
-			Component c = o as Component;
 			o.destruido = true;
-			if (go != null) {
+			if (o is GameObject go) {
 				for (int i = go.transform.childCount - 1; i >= 0; i--) {
 					Destruir (go.transform.GetChild (i).gameObject);
 				}
@@ -238,7 +237,7 @@ namespace UnityEngine
 					componentes.Remove (parte);
 				}
 				objetos.Remove (go);
-			} else if (c != null) {
+			} else if (o is Component c) {
 				c.gameObject.componentes.Remove (c);
 				componentes.Remove (c);
 			}

@@ -25,7 +25,7 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad (Object o)
 		{
 			Transform t = o is GameObject ? ((GameObject)o).transform : ((Component)o).transform;
-			while (t.parent != null) {
+			while (!(t.parent is null)) {
 				t = t.parent;
 			}
 			t.gameObject.conservado = true;
@@ -51,7 +51,7 @@ namespace UnityEngine
 
 		public bool activeSelf { get { return activo; } }
 
-		public bool activeInHierarchy { get { return activo && !destruido && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		public bool activeInHierarchy { get { return activo && !destruido && (transform.parent is null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive (bool valor)
 		{
@@ -148,8 +148,8 @@ namespace UnityEngine
 		public Vector3 localPosition;
 
 		public Vector3 position {
-			get { return padre == null ? localPosition : padre.position + localPosition; }
-			set { localPosition = padre == null ? value : value - padre.position; }
+			get { return padre is null ? localPosition : padre.position + localPosition; }
+			set { localPosition = padre is null ? value : value - padre.position; }
 		}
 
 		// The host builds the hierarchy; the world position is kept.
@@ -157,11 +157,11 @@ namespace UnityEngine
 			get { return padre; }
 			set {
 				Vector3 mundo = position;
-				if (padre != null) {
+				if (!(padre is null)) {
 					padre.hijos.Remove (this);
 				}
 				padre = value;
-				if (padre != null) {
+				if (!(padre is null)) {
 					padre.hijos.Add (this);
 				}
 				position = mundo;
