@@ -203,6 +203,7 @@ public class MenuTests : Escena
 		Assert.Equal ("Player", VariablesGlobalesScript.datosJugador.nombre);
 		Assert.Equal ("Player", VariablesGlobalesScript.datosJugador.sobreNombre);
 		Assert.Equal ("normal", VariablesGlobalesScript.datosJugador.colorTez);
+		Assert.Contains ("FlagALB", Array.ConvertAll (new Tabla ().banderas, b => b.sprite.name));
 		PlayerPrefs.SetString ("Sobrenombre", "ElPibeDeOro10");
 		Jugar ();
 		Assert.Equal ("ElPibeDeOr", VariablesGlobalesScript.datosJugador.sobreNombre);

@@ -52,7 +52,7 @@ namespace UnityEngine
 	{
 		public Texture2D texture;
 
-		public static Sprite Create (Texture2D textura, Rect rect, Vector2 pivote) { return new Sprite { texture = textura, name = textura.name }; }
+		public static Sprite Create (Texture2D textura, Rect rect, Vector2 pivote) { return new Sprite { texture = textura }; }
 	}
 
 	public class Font : Object

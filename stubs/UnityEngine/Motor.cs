@@ -16,7 +16,6 @@ namespace UnityEngine
 		static List<Component> porIniciar = new List<Component> ();
 		static List<KeyValuePair<MonoBehaviour, IEnumerator>> rutinas = new List<KeyValuePair<MonoBehaviour, IEnumerator>> ();
 		internal static List<Invocacion> invocaciones = new List<Invocacion> ();
-		static Dictionary<string, Action> escenas = new Dictionary<string, Action> ();
 		internal static string escenaPendiente;
 		internal static double tiempo;
 		static double acumulado;
@@ -37,9 +36,6 @@ namespace UnityEngine
 			}
 		}
 
-		// Host: what to build when a scene name loads.
-		public static void RegistrarEscena (string nombre, Action construir) { escenas [nombre] = construir; }
-
 		// Host: a clean engine, as when the game starts.
 		public static void Reiniciar ()
 		{
@@ -49,7 +45,6 @@ namespace UnityEngine
 			porIniciar.Clear ();
 			rutinas.Clear ();
 			invocaciones.Clear ();
-			escenas.Clear ();
 			escenaPendiente = null;
 			SceneManagement.SceneManager.escenaActiva = string.Empty;
 			tiempo = acumulado = 0;
@@ -108,10 +103,6 @@ namespace UnityEngine
 			}
 			SceneManagement.SceneManager.escenaActiva = nombre;
 			Time.timeSinceLevelLoad = 0;
-			Action construir;
-			if (escenas.TryGetValue (nombre, out construir)) {
-				construir ();
-			}
 		}
 
 		internal static void Despertar (GameObject go)
