@@ -66,6 +66,7 @@ public class SinFinScript : MonoBehaviour {
 				VariablesGlobalesScript.encendioBannersAdmob = false;
 				VariablesGlobalesScript.noEncendioBannersAdmob=false;
 				VariablesGlobalesScript.cerrarPantallaSinFin = false;
+				Time.timeScale=1;
 				SceneManager.LoadScene ("EscenaMenu");
 			} else {
 				Time.timeScale=0;

@@ -28,6 +28,9 @@ namespace ArabicSupport
 		// Latin letters and digits keep their own order.
 		static bool EsIzquierda (char c) { return c < 128 && char.IsLetterOrDigit (c) || c >= '\u0660' && c <= '\u0669'; }
 
+		// Arabic letters, marks and presentation forms end a left-to-right stretch.
+		static bool EsArabe (char c) { return !EsIzquierda (c) && (c >= '\u0600' && c <= '\u06FF' || c >= '\uFE70' && c <= '\uFEFC'); }
+
 		// The isolated form; final, initial and medial follow it.
 		static int Base (char letra)
 		{
@@ -59,8 +62,15 @@ namespace ArabicSupport
 				arabe |= Union (c) != '-';
 			}
 			List<char> salida = new List<char> ();
+			int letra = 0;
 			for (int i = 0; i < letras.Count; i++) {
 				char c = letras [i];
+				// A mark goes before its letter, so that after the reversal it follows it.
+				if (EsMarca (c) && arabe) {
+					salida.Insert (letra, c);
+					continue;
+				}
+				letra = salida.Count;
 				if (Union (c) == '-') {
 					salida.Add (c);
 					continue;
@@ -78,10 +88,11 @@ namespace ArabicSupport
 			}
 			if (arabe) {
 				salida.Reverse ();
+				// A left-to-right stretch runs to its last Latin letter or digit before the next Arabic one.
 				for (int i = 0; i < salida.Count; i++) {
 					int fin = i;
-					while (fin < salida.Count && EsIzquierda (salida [fin])) {
-						fin++;
+					for (int j = i; j < salida.Count && EsIzquierda (salida [i]) && !EsArabe (salida [j]); j++) {
+						fin = EsIzquierda (salida [j]) ? j + 1 : fin;
 					}
 					salida.Reverse (i, fin - i);
 					i = fin;

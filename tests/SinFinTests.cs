@@ -138,5 +138,6 @@ public class SinFinTests : Escena
 		Motor.Cuadro ();
 		Assert.Equal ("EscenaMenu", Escena_);
 		Assert.False (V.cerrarPantallaSinFin || V.noEncendioBannersAdmob);
+		Assert.Equal (1, Time.timeScale);
 	}
 }
