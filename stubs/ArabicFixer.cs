@@ -90,8 +90,11 @@ namespace ArabicSupport
 				salida.Reverse ();
 				// A left-to-right stretch runs to its last Latin letter or digit before the next Arabic one.
 				for (int i = 0; i < salida.Count; i++) {
+					if (!EsIzquierda (salida [i])) {
+						continue;
+					}
 					int fin = i;
-					for (int j = i; j < salida.Count && EsIzquierda (salida [i]) && !EsArabe (salida [j]); j++) {
+					for (int j = i; j < salida.Count && !EsArabe (salida [j]); j++) {
 						fin = EsIzquierda (salida [j]) ? j + 1 : fin;
 					}
 					salida.Reverse (i, fin - i);
