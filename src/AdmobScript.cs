@@ -21,9 +21,9 @@ public class AdmobScript : MonoBehaviour {
         //Singleton AdmobScript
         if (admob != null)
         {
-            // Destroys the instance already stored, not this one; the static field keeps pointing
-            // at the old instance.
-            Destroy(admob);
+            // A copy from a reloaded scene goes; the stored instance and its banner stay.
+            Destroy(this);
+            return;
         }
         else
         {
@@ -74,7 +74,11 @@ public class AdmobScript : MonoBehaviour {
             string adUnitIdInterstitial = "ca-app-pub-0000000000000000/1111111111";
 
             // Builds a new InterstitialAd on every call, so each close of the exit panel starts a
-            // fresh load.
+            // fresh load; the previous one is released first.
+            if (this.interstitial != null)
+            {
+                this.interstitial.Destroy();
+            }
             this.interstitial = new GoogleMobileAds.Api.InterstitialAd(adUnitIdInterstitial);
 
             // Called when an ad request has successfully loaded.

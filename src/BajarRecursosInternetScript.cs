@@ -26,8 +26,9 @@ public class BajarRecursosInternetScript : MonoBehaviour
 		}
 		else
 		{
-			// Destroys the instance already stored while this one keeps running and downloading.
-			UnityEngine.Object.Destroy(BajarRecursosInternetScript.bajarRecursosInternetScript);
+			// A copy from a reloaded scene goes; the stored instance keeps its downloads.
+			UnityEngine.Object.Destroy(this);
+			return;
 		}
 		UnityEngine.Object.DontDestroyOnLoad(this);
 		this.CargarImagen();

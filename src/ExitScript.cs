@@ -43,6 +43,7 @@ public class ExitScript : MonoBehaviour
 						// load. For example, 12 coins are stored as 60.
 						VariablesGlobalesScript.monedas += VariablesGlobalesScript.monedasGanadas;
 						PlayerPrefs.SetInt ("codEquipo", VariablesGlobalesScript.monedas * 5);
+						VariablesGlobalesScript.monedasGanadas = 0;
 
 						Application.Quit ();
 					}

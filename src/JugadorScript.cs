@@ -17,9 +17,9 @@ public class JugadorScript : MonoBehaviour {
 	/// </summary>
 	void Awake() {
 		if (jugador != null) {
-			// Destroy on the component removes only the existing script, not its GameObject, and
-			// this newer instance is not registered as jugador.
-			Destroy(jugador);
+			// A copy from a reloaded scene goes; the kept player and its data stay.
+			Destroy(this);
+			return;
 		} else {
 			jugador = this;
 		}

@@ -42,9 +42,8 @@ public class LectorXMLScript : MonoBehaviour
 				// text still goes to the last chosen list.
 				if (text == "Arabe")
 				{
-					// Every attribute value is tested and each pass resets all four flags, so only
-					// the last value in attrs.Values decides the target list.
-					foreach (string text2 in attrs.Values)
+					// Only the value paired with "Arabe" decides the target list.
+					string text2 = attrs.Values[Array.IndexOf(names, text)];
 					{
 						if (text2 == "menu")
 						{
@@ -147,7 +146,10 @@ public class LectorXMLScript : MonoBehaviour
 			listaTextoAyudaArabe = new List<string>();
 			listaTextoCalificarArabe = new List<string>();
 			listaTextoTablaArabe = new List<string>();
-			new SmallXmlParser().Parse(new StreamReader(Application.dataPath + "/test.xml"), new Handler());
+			using (StreamReader lectura = new StreamReader(Application.dataPath + "/test.xml"))
+			{
+				new SmallXmlParser().Parse(lectura, new Handler());
+			}
 		}
 	}
 

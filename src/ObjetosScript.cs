@@ -20,7 +20,7 @@ public class ObjetosScript : MonoBehaviour {
 		if(numObjetos>=2){
 			objetos[1].gameObject.SetActive(true);
 		}
-		if(numObjetos>0 && numObjetos<2){
+		if(numObjetos< 2){
 			objetos[1].gameObject.SetActive(false);
 		}
 		if(numObjetos>=3){

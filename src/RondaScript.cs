@@ -91,7 +91,7 @@ public class RondaScript : MonoBehaviour {
                 }
             }
 
-            if (VariablesGlobalesScript.paisElegido.grupo == "B")
+            if (VariablesGlobalesScript.fecha == 4 && VariablesGlobalesScript.paisElegido.grupo == "B")
             {
                 if (VariablesGlobalesScript.paisElegido.posicion == 1)
                 {
@@ -118,7 +118,7 @@ public class RondaScript : MonoBehaviour {
                 }
             }
 
-            if (VariablesGlobalesScript.paisElegido.grupo == "C")
+            if (VariablesGlobalesScript.fecha == 4 && VariablesGlobalesScript.paisElegido.grupo == "C")
             {
                 if (VariablesGlobalesScript.paisElegido.posicion == 1)
                 {
@@ -144,7 +144,7 @@ public class RondaScript : MonoBehaviour {
                 }
             }
 
-            if (VariablesGlobalesScript.paisElegido.grupo == "D")
+            if (VariablesGlobalesScript.fecha == 4 && VariablesGlobalesScript.paisElegido.grupo == "D")
             {
                 if (VariablesGlobalesScript.paisElegido.posicion == 1)
                 {
@@ -170,7 +170,7 @@ public class RondaScript : MonoBehaviour {
                 }
             }
 
-            if (VariablesGlobalesScript.paisElegido.grupo == "E")
+            if (VariablesGlobalesScript.fecha == 4 && VariablesGlobalesScript.paisElegido.grupo == "E")
             {
                 if (VariablesGlobalesScript.paisElegido.posicion == 1)
                 {
@@ -196,7 +196,7 @@ public class RondaScript : MonoBehaviour {
                 }
             }
 
-            if (VariablesGlobalesScript.paisElegido.grupo == "F")
+            if (VariablesGlobalesScript.fecha == 4 && VariablesGlobalesScript.paisElegido.grupo == "F")
             {
                 if (VariablesGlobalesScript.paisElegido.posicion == 1)
                 {
@@ -222,7 +222,7 @@ public class RondaScript : MonoBehaviour {
                 }
             }
 
-            if (VariablesGlobalesScript.paisElegido.grupo == "G")
+            if (VariablesGlobalesScript.fecha == 4 && VariablesGlobalesScript.paisElegido.grupo == "G")
             {
                 if (VariablesGlobalesScript.paisElegido.posicion == 1)
                 {
@@ -248,7 +248,7 @@ public class RondaScript : MonoBehaviour {
                 }
             }
 
-            if (VariablesGlobalesScript.paisElegido.grupo == "H")
+            if (VariablesGlobalesScript.fecha == 4 && VariablesGlobalesScript.paisElegido.grupo == "H")
             {
                 if (VariablesGlobalesScript.paisElegido.posicion == 1)
                 {

@@ -34,7 +34,8 @@ public class ServiciosScript : MonoBehaviour {
 	// Use this for initialization
 	void Awake() {
 		if (servicios != null) {
-			GameObject.Destroy(servicios);
+			GameObject.Destroy(this);
+			return;
 		} else {
 			servicios = this;
 		}

@@ -45,7 +45,8 @@ public class xmltest : MonoBehaviour {
 	{
 		SmallXmlParser parser = new SmallXmlParser ();
 		Handler contentHandler = new Handler ();
-		TextReader stream = new StreamReader (Application.dataPath + "/test.xml");
-		parser.Parse (stream, contentHandler);
+		using (TextReader stream = new StreamReader (Application.dataPath + "/test.xml")) {
+			parser.Parse (stream, contentHandler);
+		}
 	}
 }

@@ -57,6 +57,8 @@ namespace GoogleMobileAds.Api
 
 		public bool IsLoaded () { return cargado; }
 
+		public void Destroy () { cargado = false; }
+
 		public void Show ()
 		{
 			OnAdOpening?.Invoke (this, EventArgs.Empty);

@@ -149,6 +149,8 @@ public class MenuTests : Escena
 	[Fact]
 	public void ElJugadorEligePaisNombreYPielYEmpiezaElTorneo ()
 	{
+		JugadorScript guardado = Crear<JugadorScript> ("Jugador");
+		// The menu loaded again brings its own player object; the kept one stays.
 		Crear<JugadorScript> ("Jugador");
 		Menu m = new Menu ();
 		m.menu.CambiarNivel (8);
@@ -174,6 +176,7 @@ public class MenuTests : Escena
 		Clic (jugar);
 		Assert.Equal ("Tabla", Escena_);
 		JugadorScript jugador = VariablesGlobalesScript.datosJugador;
+		Assert.True (jugador == guardado && jugador);
 		Assert.Equal ("Christopher Columbus de Buenos Aires Jun", jugador.nombre);
 		Assert.Equal ("Christophe", jugador.sobreNombre);
 		Assert.Equal ("oscuro", jugador.colorTez);
@@ -340,6 +343,15 @@ public class MenuTests : Escena
 		Assert.Equal (75, PlayerPrefs.GetInt ("codEquipo"));
 		Assert.Equal (0, VariablesGlobalesScript.monedasGanadas);
 		Assert.True (Application.salio);
+
+		// Two fingers lifted over the button bank the coins once.
+		VariablesGlobalesScript.monedas = 12;
+		VariablesGlobalesScript.monedasGanadas = 3;
+		exit.tactil = true;
+		Touch dedo = new Touch { position = Pantalla (exit.transform.position), phase = TouchPhase.Ended };
+		Input.touches = new Touch[] { dedo, dedo };
+		Motor.Cuadro ();
+		Assert.Equal (75, PlayerPrefs.GetInt ("codEquipo"));
 	}
 
 	[Fact]
@@ -382,6 +394,8 @@ public class MenuTests : Escena
 		using (ServidorRecursos servidor = new ServidorRecursos (Path.Combine (AppContext.BaseDirectory, "recursos"))) {
 			Environment.SetEnvironmentVariable ("RECURSOS_EXAMPLE_URL", servidor.url);
 			try {
+				Crear<BajarRecursosInternetScript> ("Recursos");
+				// The menu loaded again: the first downloader still finishes.
 				Crear<BajarRecursosInternetScript> ("Recursos");
 				Image grande = Agregar<Image> (Objeto ("Grande"));
 				Image peque = Agregar<Image> (Objeto ("Peque"));

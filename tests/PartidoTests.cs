@@ -50,6 +50,8 @@ public class PartidoTests : Escena
 		Assert.True (p.enemigos [0].gameObject.activeSelf);
 		Assert.False (p.enemigos [1].gameObject.activeSelf);
 		Assert.Equal (3, p.enemigos [0].colorCamiseta);
+		p.energias.ActivarObjetos (0);
+		Assert.DoesNotContain (p.energias.objetos, o => o.gameObject.activeSelf);
 	}
 
 	[Fact]

@@ -50,7 +50,12 @@ public class ServiciosTests : Escena
 		admob.RequestInterstitial ();
 		Assert.True (V.encendioInterstitialsAdmob);
 		Assert.Contains ("HandleInterstitialOpened", Consola (() => admob.ShowInterstitial ()));
+		// The scene that holds it loads again: the kept instance stays, the copy asks for no banner.
+		AdmobScript copia = Crear<AdmobScript> ("Admob");
+		Assert.True (AdmobScript.admob == admob && admob);
+		Assert.Null (copia.bannerView);
 
+		UnityEngine.Object.Destroy (admob.gameObject);
 		V.encendioBannersAdmob = false;
 		AdmobScript prueba = Crear<AdmobScript> ("Prueba", a => a.testing = true);
 		prueba.ShowBanner ();
@@ -63,6 +68,8 @@ public class ServiciosTests : Escena
 	public void LosServiciosIngresanPublicanDesbloqueanYListanPuntajes ()
 	{
 		ServiciosScript servicios = Servicios ();
+		Crear<ServiciosScript> ("Servicios");
+		Assert.True (ServiciosScript.servicios == servicios && servicios);
 		Assert.False (servicios.Autenticado ());
 		Assert.Equal ("", servicios.Puntajes (10));
 		PlayGamesPlatform.fallarIngreso = true;
