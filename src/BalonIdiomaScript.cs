@@ -29,22 +29,21 @@ public class BalonIdiomaScript : MonoBehaviour
 	{
 		if (this.tactil)
 		{
-			int num = 0;
+			int touchCount = 0;
 			foreach (Touch touch in Input.touches)
 			{
 				if (touch.phase == TouchPhase.Ended)
 				{
-					num++;
+					touchCount++;
 				}
 			}
-			if (num > 0)
+			if (touchCount > 0)
 			{
-				foreach (Touch touch2 in Input.touches)
+				foreach (Touch touch in Input.touches)
 				{
-					Vector3 worldPoint = Camera.main.ScreenToWorldPoint(touch2.position);
+					Vector3 worldPoint = Camera.main.ScreenToWorldPoint(touch.position);
 					Vector2 point = new Vector2(worldPoint.x, worldPoint.y);
-					bool flag = this.presionar.OverlapPoint(point);
-					if (flag)
+					if (this.presionar.OverlapPoint(point))
 					{
 						// The object's name must be 11 characters followed by an integer language
 						// index, or int.Parse throws.
@@ -55,10 +54,9 @@ public class BalonIdiomaScript : MonoBehaviour
 		}
 		else if (Input.GetMouseButtonDown(0))
 		{
-			Vector3 worldPoint2 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-			Vector2 point2 = new Vector2(worldPoint2.x, worldPoint2.y);
-			bool flag2 = this.presionar.OverlapPoint(point2);
-			if (flag2)
+			Vector3 worldPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 point = new Vector2(worldPoint.x, worldPoint.y);
+			if (this.presionar.OverlapPoint(point))
 			{
 				this.idiomaScript.CambiarIdioma(int.Parse(base.name.Substring(11)));
 			}

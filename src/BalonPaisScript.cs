@@ -26,22 +26,21 @@ public class BalonPaisScript : MonoBehaviour
 	{
 		if (this.tactil)
 		{
-			int num = 0;
+			int touchCount = 0;
 			foreach (Touch touch in Input.touches)
 			{
 				if (touch.phase == TouchPhase.Ended)
 				{
-					num++;
+					touchCount++;
 				}
 			}
-			if (num > 0)
+			if (touchCount > 0)
 			{
-				foreach (Touch touch2 in Input.touches)
+				foreach (Touch touch in Input.touches)
 				{
-					Vector3 worldPoint = Camera.main.ScreenToWorldPoint(touch2.position);
+					Vector3 worldPoint = Camera.main.ScreenToWorldPoint(touch.position);
 					Vector2 point = new Vector2(worldPoint.x, worldPoint.y);
-					bool flag = this.presionar.OverlapPoint(point);
-					if (flag)
+					if (this.presionar.OverlapPoint(point))
 					{
 						// The name must be 9 characters followed by an integer, or int.Parse
 						// throws.
@@ -52,10 +51,9 @@ public class BalonPaisScript : MonoBehaviour
 		}
 		else if (Input.GetMouseButtonDown(0))
 		{
-			Vector3 worldPoint2 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-			Vector2 point2 = new Vector2(worldPoint2.x, worldPoint2.y);
-			bool flag2 = this.presionar.OverlapPoint(point2);
-			if (flag2)
+			Vector3 worldPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 point = new Vector2(worldPoint.x, worldPoint.y);
+			if (this.presionar.OverlapPoint(point))
 			{
 				this.menuBotonesScript.PresionoBoton(int.Parse(base.name.Substring(9)));
 			}

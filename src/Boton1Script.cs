@@ -24,37 +24,36 @@ public class Boton1Script : MonoBehaviour
 	{
 		if (this.tactil)
 		{
-			int num = 0;
+			int touchCount = 0;
 			foreach (Touch touch in Input.touches)
 			{
 				if (touch.phase == TouchPhase.Ended)
 				{
-					num++;
+					touchCount++;
 				}
 			}
 			// Runs only on a frame where a touch ended; several touches over the button can call
 			// CambiarNivel more than once.
-			if (num > 0)
+			if (touchCount > 0)
 			{
-				foreach (Touch touch2 in Input.touches)
+				foreach (Touch touch in Input.touches)
 				{
-					Vector3 worldPoint = Camera.main.ScreenToWorldPoint(touch2.position);
+					Vector3 worldPoint = Camera.main.ScreenToWorldPoint(touch.position);
 					Vector2 point = new Vector2(worldPoint.x, worldPoint.y);
-					bool flag = this.presionar.OverlapPoint(point);
-					if (flag)
+					if (this.presionar.OverlapPoint(point))
 					{
-						// The MenuBotonesScript must sit on the grandparent object, or component
-						// is null and the next line throws.
-						MenuBotonesScript component = base.transform.parent.parent.gameObject.GetComponent<MenuBotonesScript>();
+						// The MenuBotonesScript must sit on the grandparent object, or the lookup is null
+						// and the next line throws.
+						MenuBotonesScript menuBotonesScript = base.transform.parent.parent.gameObject.GetComponent<MenuBotonesScript>();
 						// Non-short-circuit |; every comparison is evaluated, with the same result
 						// as ||.
-						if (component.nivel == 0 | component.nivel == 2 | component.nivel == 3)
+						if (menuBotonesScript.nivel == 0 | menuBotonesScript.nivel == 2 | menuBotonesScript.nivel == 3)
 						{
-							component.CambiarNivel(1);
+							menuBotonesScript.CambiarNivel(1);
 						}
-						else if (component.nivel == 1 | component.nivel == 11)
+						else if (menuBotonesScript.nivel == 1 | menuBotonesScript.nivel == 11)
 						{
-							component.CambiarNivel(4);
+							menuBotonesScript.CambiarNivel(4);
 						}
 					}
 				}
@@ -62,19 +61,18 @@ public class Boton1Script : MonoBehaviour
 		}
 		else if (Input.GetMouseButtonDown(0))
 		{
-			Vector3 worldPoint2 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-			Vector2 point2 = new Vector2(worldPoint2.x, worldPoint2.y);
-			bool flag2 = this.presionar.OverlapPoint(point2);
-			if (flag2)
+			Vector3 worldPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 point = new Vector2(worldPoint.x, worldPoint.y);
+			if (this.presionar.OverlapPoint(point))
 			{
-				MenuBotonesScript component2 = base.transform.parent.parent.gameObject.GetComponent<MenuBotonesScript>();
-				if (component2.nivel == 0 | component2.nivel == 2 | component2.nivel == 3)
+				MenuBotonesScript menuBotonesScript = base.transform.parent.parent.gameObject.GetComponent<MenuBotonesScript>();
+				if (menuBotonesScript.nivel == 0 | menuBotonesScript.nivel == 2 | menuBotonesScript.nivel == 3)
 				{
-					component2.CambiarNivel(1);
+					menuBotonesScript.CambiarNivel(1);
 				}
-				else if (component2.nivel == 1 | component2.nivel == 11)
+				else if (menuBotonesScript.nivel == 1 | menuBotonesScript.nivel == 11)
 				{
-					component2.CambiarNivel(4);
+					menuBotonesScript.CambiarNivel(4);
 				}
 			}
 		}
