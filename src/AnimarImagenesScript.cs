@@ -21,8 +21,8 @@ public class AnimarImagenesScript : MonoBehaviour
 	{
 		// Example: 2.6 s at 10 fps gives frame 26; with 8 sprites, 26 % 8 = 2. An empty array
 		// makes the modulo throw.
-		int num = (int)(Time.timeSinceLevelLoad * this.framesPorSegundo);
-		num %= this.imagenesAnimacion.Length;
-		this.imagenActual.sprite = this.imagenesAnimacion[num];
+		int frame = (int)(Time.timeSinceLevelLoad * this.framesPorSegundo);
+		frame %= this.imagenesAnimacion.Length;
+		this.imagenActual.sprite = this.imagenesAnimacion[frame];
 	}
 }

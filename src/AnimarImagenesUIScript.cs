@@ -20,8 +20,8 @@ public class AnimarImagenesUIScript : MonoBehaviour
 	private void Update()
 	{
 		// Example: 1.5 s at 4 fps gives 6; with 4 sprites, 6 % 4 = 2.
-		int num = (int)(Time.timeSinceLevelLoad * this.framesPorSegundo);
-		num %= this.imagenesAnimacion.Length;
-		this.imagenActual.sprite = this.imagenesAnimacion[num];
+		int frame = (int)(Time.timeSinceLevelLoad * this.framesPorSegundo);
+		frame %= this.imagenesAnimacion.Length;
+		this.imagenActual.sprite = this.imagenesAnimacion[frame];
 	}
 }

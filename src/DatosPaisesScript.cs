@@ -15,30 +15,30 @@ public class DatosPaisesScript : ScriptableObject {
 		// Stays empty when fecha is not 1, 2 or 3, or when pais.codigo is in none of the group's
 		// four slots. Callers get "" rather than null in those cases.
 		string codRival = "";
-		// num is the index of the group's first slot, found as 4 times the group's position in the
-		// alphabet. Example: group C starts at 8 and owns slots 8, 9, 10 and 11. Group "A", and
-		// any value not listed below, keeps 0 and so reads the first four slots.
-		int num = 0;
+		// inicioGrupo is the index of the group's first slot, found as 4 times the group's position
+		// in the alphabet. Example: group C starts at 8 and owns slots 8, 9, 10 and 11. Group "A",
+		// and any value not listed below, keeps 0 and so reads the first four slots.
+		int inicioGrupo = 0;
 		if (pais.grupo == "B") {
-			num = 4;
+			inicioGrupo = 4;
 		}
 		if (pais.grupo == "C") {
-			num = 8;
+			inicioGrupo = 8;
 		}
 		if (pais.grupo == "D") {
-			num = 12;
+			inicioGrupo = 12;
 		}
 		if (pais.grupo == "E") {
-			num = 16;
+			inicioGrupo = 16;
 		}
 		if (pais.grupo == "F") {
-			num = 20;
+			inicioGrupo = 20;
 		}
 		if (pais.grupo == "G") {
-			num = 24;
+			inicioGrupo = 24;
 		}
 		if (pais.grupo == "H") {
-			num = 28;
+			inicioGrupo = 28;
 		}
 		// The three matchdays form a full round robin over slots 0 to 3 of the group. Matchday 1
 		// pairs 0-1 and 2-3, matchday 2 pairs 0-2 and 1-3, and matchday 3 pairs 0-3 and 1-2. Each
@@ -48,49 +48,49 @@ public class DatosPaisesScript : ScriptableObject {
 			// Each pairing is written both ways so that either team of a match gets the other as
 			// its rival. The checks do not stop at the first match. If the same code sits in two
 			// slots of the group, the later check wins.
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 1];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 1];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 1]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 1]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 2]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 3];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 2]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 3];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 3]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 2];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 3]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 2];
 			}
 		}
 		// Matchday 2, first slot against third and second slot against fourth. Example for group
 		// C: 8 plays 10 and 9 plays 11.
 		if (fecha == 2) {
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 2];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 2];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 2]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 2]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 1]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 3];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 1]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 3];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 3]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 1];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 3]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 1];
 			}
 		}
 		// Matchday 3, first slot against fourth and second slot against third. Example for group
 		// C: 8 plays 11 and 9 plays 10.
 		if (fecha == 3) {
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 3];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 3];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 3]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 3]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 2]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 1];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 2]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 1];
 			}
-			if (pais.codigo == VariablesGlobalesScript.gruposMundial[num + 1]) {
-				codRival = VariablesGlobalesScript.gruposMundial[num + 2];
+			if (pais.codigo == VariablesGlobalesScript.gruposMundial[inicioGrupo + 1]) {
+				codRival = VariablesGlobalesScript.gruposMundial[inicioGrupo + 2];
 			}
 		}
 		return codRival;

@@ -84,42 +84,42 @@ public class DatosPartidosScript : ScriptableObject {
 	/// run after it to record that index.
 	/// </summary>
 	public string textoFrase3 (bool golRival) {
-		bool num = false;
+		bool fraseLibre = false;
 		string textoAMostrar=string.Empty;
 
 		if (golRival)
 		{
 
 			// If every index in the range is already used, this loop never ends, and with an empty
-			// history array num stays false and it also never ends.
-			while (num == false) {
+			// history array fraseLibre stays false and it also never ends.
+			while (fraseLibre == false) {
 				// Range with int bounds excludes the maximum, so goal phrases are 0 to 12 and
 				// match phrases 0 to 34.
 				numFrase = UnityEngine.Random.Range (0, 13);
 				for (int i = 0; i < VariablesGlobalesScript.textoElegidoGol.Length; i++)
 				{
 					if (VariablesGlobalesScript.textoElegidoGol [i] == numFrase) {
-						num = false;
+						fraseLibre = false;
 						break;
 					}
 					else
-						num =true;
+						fraseLibre =true;
 				}
 			}
 			textoAMostrar = VariablesGlobalesScript.golesRival1 [numFrase];
 		}
 		else
 		{
-			while (num == false) {
+			while (fraseLibre == false) {
 				numFrase = UnityEngine.Random.Range (0, 35);
 				for (int i = 0; i < VariablesGlobalesScript.textoElegido.Length; i++)
 				{
 					if (VariablesGlobalesScript.textoElegido [i] == numFrase) {
-						num = false;
+						fraseLibre = false;
 						break;
 					}
 					else
-						num =true;
+						fraseLibre =true;
 				}
 			}
 			textoAMostrar = VariablesGlobalesScript.textoPartido3 [numFrase];

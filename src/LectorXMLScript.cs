@@ -15,7 +15,7 @@ public class LectorXMLScript : MonoBehaviour
 	/// SAX-style handler: an element's "Arabe" attribute picks which list later character data goes
 	/// to.
 	/// </summary>
-	private class Handler : Mono.Xml.SmallXmlParser.IContentHandler
+	private class Handler : SmallXmlParser.IContentHandler
 	{
 		private bool textoBotonesArabe;
 
@@ -36,47 +36,45 @@ public class LectorXMLScript : MonoBehaviour
 		public void OnStartElement(string name, SmallXmlParser.IAttrList attrs)
 		{
 			string[] names = attrs.Names;
-			foreach (string text in names)
+			foreach (string nombre in names)
 			{
 				// Elements without an "Arabe" attribute leave the flags as they were, so their
 				// text still goes to the last chosen list.
-				if (text == "Arabe")
+				if (nombre == "Arabe")
 				{
 					// Only the value paired with "Arabe" decides the target list.
-					string text2 = attrs.Values[Array.IndexOf(names, text)];
+					string valor = attrs.Values[Array.IndexOf(names, nombre)];
+					if (valor == "menu")
 					{
-						if (text2 == "menu")
-						{
-							this.textoBotonesArabe = true;
-						}
-						else
-						{
-							this.textoBotonesArabe = false;
-						}
-						if (text2 == "ayuda")
-						{
-							this.textoAyudaArabe = true;
-						}
-						else
-						{
-							this.textoAyudaArabe = false;
-						}
-						if (text2 == "calificar")
-						{
-							this.textoCalificarArabe = true;
-						}
-						else
-						{
-							this.textoCalificarArabe = false;
-						}
-						if (text2 == "tabla")
-						{
-							this.textoTablaArabe = true;
-						}
-						else
-						{
-							this.textoTablaArabe = false;
-						}
+						this.textoBotonesArabe = true;
+					}
+					else
+					{
+						this.textoBotonesArabe = false;
+					}
+					if (valor == "ayuda")
+					{
+						this.textoAyudaArabe = true;
+					}
+					else
+					{
+						this.textoAyudaArabe = false;
+					}
+					if (valor == "calificar")
+					{
+						this.textoCalificarArabe = true;
+					}
+					else
+					{
+						this.textoCalificarArabe = false;
+					}
+					if (valor == "tabla")
+					{
+						this.textoTablaArabe = true;
+					}
+					else
+					{
+						this.textoTablaArabe = false;
 					}
 				}
 			}

@@ -38,7 +38,7 @@ public class Musica2Script : MonoBehaviour {
 		if (!paro) {
 			// Once the clip has stopped and track 4 is not flagged, hands over to track 3 exactly
 			// once.
-			if (!musicaParo () && !VariablesGlobalesScript.cancion4Play) {
+			if (!musicaSonando () && !VariablesGlobalesScript.cancion4Play) {
 				VariablesGlobalesScript.cancion2Play = false;
 				VariablesGlobalesScript.cancion3Play = true;
 				paro = true;
@@ -55,7 +55,7 @@ public class Musica2Script : MonoBehaviour {
 		mySource.Stop ();
 	}
 
-	bool musicaParo(){
+	bool musicaSonando(){
 		return mySource.isPlaying;
 	}
 }

@@ -5,8 +5,8 @@ public class RayosScript : MonoBehaviour {
 	/// <summary>
 	/// Animation event. Hiding at frame 1 ends the effect after one pass.
 	/// </summary>
-	public void FrameActual(int num){
-		if(num==1){
+	public void FrameActual(int frame){
+		if(frame==1){
 			gameObject.SetActive(false);
 		}
 	}
