@@ -66,7 +66,7 @@ public class BajarRecursosInternetScript : MonoBehaviour
 	{
 		// Ready only when all three have finished and each returned at least one byte; the flag is
 		// never set back to false.
-		if (!this.cargaronEnlacesDeInternet && !(this.wwwEnlaceTexto == null) && !(this.wwwEnlaceImagenGrande == null) && !(this.wwwEnlaceImagenPeque == null) && this.wwwEnlaceTexto.isDone & this.wwwEnlaceImagenGrande.isDone & this.wwwEnlaceImagenPeque.isDone && this.wwwEnlaceTexto.bytesDownloaded > 0L & this.wwwEnlaceImagenGrande.bytesDownloaded > 0L & this.wwwEnlaceImagenPeque.bytesDownloaded > 0L)
+		if (!this.cargaronEnlacesDeInternet && this.wwwEnlaceTexto != null && this.wwwEnlaceImagenGrande != null && this.wwwEnlaceImagenPeque != null && this.wwwEnlaceTexto.isDone & this.wwwEnlaceImagenGrande.isDone & this.wwwEnlaceImagenPeque.isDone && this.wwwEnlaceTexto.bytesDownloaded > 0L & this.wwwEnlaceImagenGrande.bytesDownloaded > 0L & this.wwwEnlaceImagenPeque.bytesDownloaded > 0L)
 		{
 			this.cargaronEnlacesDeInternet = true;
 		}

@@ -58,13 +58,11 @@ public class JugadorCorriendoScript : MonoBehaviour {
 	/// boost.
 	/// </summary>
 	public void saltar(){
-	bool truee = true;
-
 	// The count goes up even when no jump happens, so pressing in the air before the first jump
 	// uses up the double-jump slot.
 	numSalto++;
 
-    if (Grounded == truee && numSalto == 1)
+    if (Grounded && numSalto == 1)
     {
 			GetComponent<Rigidbody2D>().AddForce(Vector2.up* 900);
 			jugadorRopaScript.CambiarEstado ("Saltando");

@@ -25,8 +25,8 @@ public class MostrarBotonScript : MonoBehaviour
 		if (!this.yaCargo && BajarRecursosInternetScript.bajarRecursosInternetScript.cargaronEnlacesDeInternet)
 		{
 			// The sprite covers the whole texture and is pivoted at its centre.
-			this.imagenDeInternetGrande = Sprite.Create(BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenGrande.texture, new Rect(0f, 0f, (float)BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenGrande.texture.width, (float)BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenGrande.texture.height), new Vector2(0.5f, 0.5f));
-			this.imagenDeInternetPeque = Sprite.Create(BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenPeque.texture, new Rect(0f, 0f, (float)BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenPeque.texture.width, (float)BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenPeque.texture.height), new Vector2(0.5f, 0.5f));
+			this.imagenDeInternetGrande = Sprite.Create(BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenGrande.texture, new Rect(0f, 0f, BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenGrande.texture.width, BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenGrande.texture.height), new Vector2(0.5f, 0.5f));
+			this.imagenDeInternetPeque = Sprite.Create(BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenPeque.texture, new Rect(0f, 0f, BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenPeque.texture.width, BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceImagenPeque.texture.height), new Vector2(0.5f, 0.5f));
 			// Trimmed because the text is used as the store id and trailing whitespace would end
 			// up in the URL.
 			this.textoDeInternet = BajarRecursosInternetScript.bajarRecursosInternetScript.wwwEnlaceTexto.text.Trim();

@@ -202,7 +202,7 @@ public class ServiciosScript : MonoBehaviour {
 	//Pasar logro
 	public bool PasarLogro(long valor, string idLogro){
 		bool exito = false;
-		Social.ReportProgress(idLogro, (double)valor, (bool success) => {
+		Social.ReportProgress(idLogro, valor, (bool success) => {
 			if (success) {
 				exito = true;
 			} else {
