@@ -59,7 +59,6 @@ public class BajarRecursosInternetScript : MonoBehaviour
 		{
 			Debug.Log("download" + UnityEngine.Random.Range(0, 1000));
 		}
-		yield break;
 	}
 
 	private void Update()
